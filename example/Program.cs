@@ -1,14 +1,13 @@
 using System;
 using ModelInsideData;
 
-var settings = new StartInfo {
+static StartInfo Settings() => new StartInfo {
     RetailerNumber = 12345, Thumb = "ab cd ef", SizeOfNegBlock = SizeOfNegBlock.Block200,
     PrinterWidth = " m ", PrintDescription = "", Address = "localhost", AddressBackUp = ""
 };
-var changed = new StartInfo {
-    RetailerNumber = 12345, Thumb = "ab cd ef", SizeOfNegBlock = SizeOfNegBlock.Block200,
-    PrinterWidth = " m ", PrintDescription = "", Address = "localhost", AddressBackUp = "", TcpipPort = 443
-};
+var settings = Settings();
+var changed = Settings();
+changed.TcpipPort = 443;
 Console.WriteLine($"J1 settings changed: {settings.CompareTo(changed)}");
 Console.WriteLine($"J2 retailer number: {settings.RetailerNumber_s}");
 Console.WriteLine($"J3 thumbprint: {settings.ThumbPrint}");
