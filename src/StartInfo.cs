@@ -96,9 +96,9 @@ namespace ModelInsideData {
         public string PinpadType = "";
 
         /// <summary>
-        /// Returns 0 when every listed setting matches and 1 otherwise. Any null string field on
-        /// this side throws and the result is 1, so two instances with the same null field still
-        /// count as different. A setting added to the class must also be added here, or a change to
+        /// Returns 0 when every listed setting matches and 1 otherwise. Description, addresses and
+        /// printer width start null and compare equal when both are null; a null other throws and
+        /// the result is 1. A setting added to the class must also be added here, or a change to
         /// it goes unnoticed.
         /// </summary>
         public int CompareTo(StartInfo other) {
@@ -115,12 +115,12 @@ namespace ModelInsideData {
                     SizeOfNegBlock.CompareTo(other.SizeOfNegBlock) == 0 &&
                     ShowError.CompareTo(other.ShowError) == 0 &&
                     DuplicateDeal.CompareTo(other.DuplicateDeal) == 0 &&
-                    PrintDescription.CompareTo(other.PrintDescription) == 0 &&
+                    string.Compare(PrintDescription, other.PrintDescription) == 0 &&
                     ConnectByType.CompareTo(other.ConnectByType) == 0 &&
-                    Address.CompareTo(other.Address) == 0 &&
+                    string.Compare(Address, other.Address) == 0 &&
                     TcpipPort.CompareTo(other.TcpipPort) == 0 &&
                     ConnectByTypeBackUp.CompareTo(other.ConnectByTypeBackUp) == 0 &&
-                    AddressBackUp.CompareTo(other.AddressBackUp) == 0 &&
+                    string.Compare(AddressBackUp, other.AddressBackUp) == 0 &&
                     TcpipPortBackUp.CompareTo(other.TcpipPortBackUp) == 0 &&
                     AutoSetDateTime.CompareTo(other.AutoSetDateTime) == 0 &&
                     MsgBxTimeOut.CompareTo(other.MsgBxTimeOut)==0 &&
@@ -135,7 +135,7 @@ namespace ModelInsideData {
                     MaxLogSize.CompareTo(other.MaxLogSize) == 0 &&
                     Encoding.CompareTo(other.Encoding) == 0 &&
                     PinpadType.CompareTo(other.PinpadType) == 0 &&
-                    PrinterWidth.CompareTo(other.PrinterWidth) == 0 &&
+                    string.Compare(PrinterWidth, other.PrinterWidth) == 0 &&
                     PrintFontName.CompareTo(other.PrintFontName) == 0 &&
                     PrintFontSize.CompareTo(other.PrintFontSize) == 0) {
                     return 0;

@@ -20,11 +20,9 @@ namespace ModelInsideData.Tests {
         }
 
         [Fact]
-        public void CompareTo_NullStringSettingOrNullOther_GivesOne() {
-            var noAddress = Settings();
-            noAddress.Address = null;
-
-            Assert.Equal(1, noAddress.CompareTo(noAddress));
+        public void CompareTo_UnsetStringSettingsMatchEachOtherButNotASetOne_NullOtherGivesOne() {
+            Assert.Equal(0, new StartInfo().CompareTo(new StartInfo()));
+            Assert.Equal(1, new StartInfo().CompareTo(Settings()));
             Assert.Equal(1, Settings().CompareTo(null));
         }
 
