@@ -124,7 +124,7 @@ namespace ModelInsideData {
                     ParmTourist.CompareTo(other.ParmTourist) == 0 &&
                     TkefimIsra.CompareTo(other.TkefimIsra) == 0 &&
                     TkefimCal.CompareTo(other.TkefimCal) == 0 &&
-                    Ch_Obj(repeatTkefimManpik,other.repeatTkefimManpik) == 0 &&
+                    CompareRepeats(repeatTkefimManpik,other.repeatTkefimManpik) == 0 &&
                     MoadonIsra.CompareTo(other.MoadonIsra) == 0 &&
                     MoadonLeumi.CompareTo(other.MoadonLeumi) == 0 &&
                     MoadonCal.CompareTo(other.MoadonCal) == 0 &&
@@ -148,15 +148,15 @@ namespace ModelInsideData {
         }
 
         /// <summary>
-        /// Arrays of different length count as different; a null element in P1 throws here and is
+        /// Arrays of different length count as different; a null element in own throws here and is
         /// caught by the caller's try, so the caller returns 1.
         /// </summary>
-        private int Ch_Obj(RepetitionsTkefimManpik[] P1,RepetitionsTkefimManpik[] P2) {
-            if(P1.Length != P2.Length) {
+        private int CompareRepeats(RepetitionsTkefimManpik[] own,RepetitionsTkefimManpik[] others) {
+            if(own.Length != others.Length) {
                 return 1;
             }
-            for(int i = 0;i < P1.Length;i++) {
-                if(P1[i].CompareTo(P2[i]) != 0)
+            for(int i = 0;i < own.Length;i++) {
+                if(own[i].CompareTo(others[i]) != 0)
                     return 1;
             }
             return 0;
