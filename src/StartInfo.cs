@@ -181,10 +181,10 @@ namespace ModelInsideData {
             {
                 try
                 {
-                    PrinterWidthCodes pwc;
-                    if (Enum.TryParse<PrinterWidthCodes>(PrinterWidth.Trim().ToUpper(), out pwc))
+                    PrinterWidthCodes code;
+                    if (Enum.TryParse<PrinterWidthCodes>(PrinterWidth.Trim().ToUpper(), out code))
                     {
-                        return pwc.ToString();
+                        return code.ToString();
                     }
                     else
                     {
